@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -61,15 +62,12 @@ public static class Scenes
         levels.MainMenuObj = menu;
         levels.levelNumbersTexture = new[] { new Texture { name = "lock" } };
         levels.levels = new Renderer[51];
-        var pages = new GameObject[5];
         string[] pageNames = { "OneFive", "SixTen", "ElevenFifteen", "SixteenTwenty", "TwentyOneTwentyFive" };
+        var pages = pageNames.Select((page, p) => Make(page, list, active: p == 0)).ToArray();
         var hidden = Make("more-levels", list, active: false);
         for (int i = 0; i <= 50; i++)
         {
-            GameObject holder = hidden;
-            if (i >= 1 && i <= 25)
-                holder = pages[(i - 1) / 5] ?? (pages[(i - 1) / 5] = Make(pageNames[(i - 1) / 5], list, active: i == 1));
-            var level = i >= 1 && i <= 25 ? Button("" + i, holder, -12 + 6 * ((i - 1) % 5), 8, 0.96f, 0.96f, 0.96f) : Make("level-" + i, holder);
+            var level = i >= 1 && i <= 25 ? Button("" + i, pages[(i - 1) / 5], -12 + 6 * ((i - 1) % 5), 8, 0.96f, 0.96f, 0.96f) : Make("level-" + i, hidden);
             levels.levels[i] = level.AddComponent<Renderer>();
             levels.levels[i].material.mainTexture = new Texture { name = "level" + i };
         }
