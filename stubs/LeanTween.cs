@@ -4,24 +4,19 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 
-public enum LeanTweenType { linear, easeOutBounce }
+public enum LeanTweenType { easeOutBounce }
 
 public class LTDescr
 {
     internal GameObject target;
     internal Vector3 from, to;
     internal float duration, passed;
-    internal LeanTweenType ease;
 
-    public LTDescr setEase(LeanTweenType ease)
-    {
-        this.ease = ease;
-        return this;
-    }
+    /// <summary>The game eases every tween with easeOutBounce, the only curve here.</summary>
+    public LTDescr setEase(LeanTweenType ease) => this;
 
-    internal float Eased(float t)
+    internal static float Eased(float t)
     {
-        if (ease == LeanTweenType.linear) return t;
         const float k = 7.5625f, d = 2.75f;
         if (t < 1 / d) return k * t * t;
         if (t < 2 / d) return k * (t -= 1.5f / d) * t + 0.75f;
@@ -54,7 +49,7 @@ public class LeanTween : MonoBehaviour
         {
             tween.passed += Time.deltaTime;
             float t = System.Math.Min(1, tween.passed / tween.duration);
-            tween.target.transform.localScale = tween.from + (tween.to - tween.from) * tween.Eased(t);
+            tween.target.transform.localScale = tween.from + (tween.to - tween.from) * LTDescr.Eased(t);
             if (t >= 1) tweens.Remove(tween);
         }
     }
