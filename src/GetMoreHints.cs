@@ -62,11 +62,11 @@ public class GetMoreHints : MonoBehaviour {
 	
 	void OnGUI()
 	{
-		if(Event.current.type==EventType.DragUpdated)
+		if(Event.current.type==EventType.MouseDrag)
 		{
 			isDrag=true;
 		}
-		else
+		else if(Event.current.type==EventType.MouseDown)
 		{
 			isDrag=false;
 		}
@@ -78,7 +78,7 @@ public class GetMoreHints : MonoBehaviour {
 	void MouseUp(Vector3 v)
 	{
 		i = 0;	
-		// Actions fire on release, and a release is ignored if OnGUI last saw a drag update.
+		// Actions fire on release, and a release that ends a drag is ignored.
 		if(isDrag) return;
 		
 		

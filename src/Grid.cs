@@ -207,8 +207,9 @@ public class Grid : MonoBehaviour
 		}
 
 		// count reaches 6 only after all three discoveries. wordFound holds back the level end
-		// until the step after the third find, so its sound and particles start first.
-		if(!wordFound && count == 6)
+		// until the step after the third find, so its sound and particles start first, and
+		// isLevelFinished keeps later physics steps from ending the level again.
+		if(!wordFound && count == 6 && !isLevelFinished)
 		{
 			label_main.text = string.Empty;
 

@@ -77,9 +77,8 @@ public class HintsManager : MonoBehaviour
 			MouseUp (Input.mousePosition);
 		}				
 		
-		// GetKey fires every frame the key is held, so the save and scene load can be requested
-		// more than once.
-		if (Input.GetKey (KeyCode.Escape)) {
+		// GetKeyDown fires once a press, so the save and scene load are requested once.
+		if (Input.GetKeyDown (KeyCode.Escape)) {
 			// These two flags tell the main menu to open on the level list rather than the top
 			// menu.
 			PlayerPrefs.SetString ("showMenu", "false");
@@ -91,12 +90,12 @@ public class HintsManager : MonoBehaviour
 	
 	void OnGUI () 
 	{
-		// OnGUI can run several times a frame, so this holds the type of the last event seen
-		// before Update checks it.
+		// OnGUI can run several times a frame, so a drag holds the flag until the next press
+		// clears it.
 		if (Event.current.type == EventType.MouseDrag) 
 		{
 			isDrag = true;
-		} else {
+		} else if (Event.current.type == EventType.MouseDown) {
 			isDrag = false;
 		}
 	}

@@ -57,6 +57,9 @@ public class LevelSelection : MonoBehaviour {
 		{
 			currentLevel = PlayerPrefs.GetInt("currentLevel");
 		}
+		// levelNumber starts as the saved level, so a release before any level is chosen saves
+		// that level again.
+		levelNumber = PlayerPrefs.GetInt("currentLevel");
 
 		// Locks every level above the saved highest one by giving its renderer the lock texture
 		// levelNumbersTexture[0]. With highestLevel 3, indices 50 down to 4 are locked. The levels
@@ -116,8 +119,8 @@ public class LevelSelection : MonoBehaviour {
 
 
 	/// <summary>
-	/// OnGUI runs once per GUI event, so this flag only reflects the latest event. A release that
-	/// arrives as part of a drag is ignored by MouseUp.
+	/// OnGUI runs once per GUI event, so a drag sets this flag and only the next press clears it.
+	/// A release that ends a drag is ignored by MouseUp.
 	/// </summary>
 	void OnGUI()
 	{
@@ -125,7 +128,7 @@ public class LevelSelection : MonoBehaviour {
 		{
 			isDrag = true;
 		}
-		else
+		else if (Event.current.type == EventType.MouseDown)
 		{
 			isDrag = false;
 		}
@@ -543,8 +546,8 @@ public class LevelSelection : MonoBehaviour {
 			GoogleMobileAdsDemoScript.Instance.HideBanner();
 		}
 		
-		// levelNumber keeps the last level chosen. A release on another button, or on nothing,
-		// saves that same value again instead of clearing it.
+		// levelNumber keeps the last level chosen, or the saved one. A release on another button,
+		// or on nothing, saves that same value again instead of clearing it.
 		currentLevel = levelNumber;
 		
 		// This write is flushed to disk by the PlayerPrefs.Save call in the next MouseDown.

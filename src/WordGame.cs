@@ -192,14 +192,14 @@ public class WordGame : MonoBehaviour {
       {
         try
         {
-            // A point outside the rectangle never yields a tile: the negative index throws, which
-            // surfaces as ArgumentOutOfRangeException to touch handlers.
+            // A point outside the rectangle never yields a tile: the negative index throws, and the
+            // touch handlers get null.
             return grid.gridTiles[-1][-1];
         }
-        catch (System.IndexOutOfRangeException e)
+        catch (System.ArgumentOutOfRangeException e)
         {
             Debug.Log("lol " + e.Message);
-            throw new System.ArgumentOutOfRangeException("Please, click inside grid. Index parameter is out of range.", e);
+            return null;
         }
       }
 

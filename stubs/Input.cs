@@ -14,7 +14,7 @@ namespace UnityEngine
         public TouchPhase phase;
     }
 
-    public enum EventType { MouseDown, MouseUp, MouseDrag, Repaint, DragUpdated }
+    public enum EventType { MouseDown, MouseUp, MouseDrag, Repaint }
 
     public class Event
     {

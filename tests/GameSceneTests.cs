@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -57,6 +59,11 @@ public class GameSceneTests : GameTest
         Assert.False(Active("GameView"));
         Assert.True(Active("NextLevel-go"));
         Assert.Contains("ad: interstitial shown", output.ToString());
+        // A long frame runs several physics steps before Update hides the grid.
+        typeof(Grid).GetMethod("FixedUpdate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Grid.Instance, null);
+        Assert.Equal(19, PlayerPrefs.GetInt("points"));
+        Assert.Equal(2, PlayerPrefs.GetInt("highestLevel"));
+        Assert.Single(Regex.Matches(output.ToString(), "ad: interstitial shown"));
     }
 
     [Fact]
@@ -106,6 +113,8 @@ public class GameSceneTests : GameTest
         Assert.Equal("IVYS", Text("Hints0"));
         Assert.Equal(16, PlayerPrefs.GetInt("HintsLeft"));
         Assert.Equal("16", Text("HintsTotal"));
+        Slide("Home", "Hint1");
+        Assert.Equal(16, PlayerPrefs.GetInt("HintsLeft"));
     }
 
     [Fact]
@@ -209,7 +218,7 @@ public class GameSceneTests : GameTest
     }
 
     [Fact]
-    public void TileCloseToPointFindsEachTileAndThrowsOutsideTheGrid()
+    public void TileCloseToPointFindsEachTileAndNoneOutsideTheGrid()
     {
         PlayLevel(1);
         var game = WordGame.Instance;
@@ -217,6 +226,8 @@ public class GameSceneTests : GameTest
             Assert.Same(tile, game.TileCloseToPoint(Camera.main.WorldToScreenPoint(tile.transform.position)));
         Assert.Same(TileAt(7, 7), game.TileCloseToPoint(Camera.main.WorldToScreenPoint(new Vector3(12.6f, -11f, 0))));
         Assert.Same(TileAt(0, 0), game.TileCloseToPoint(Camera.main.WorldToScreenPoint(new Vector3(-7.5f, 9.1f, 0))));
-        Assert.Throws<ArgumentOutOfRangeException>(() => game.TileCloseToPoint(Camera.main.WorldToScreenPoint(new Vector3(13f, 0, 0))));
+        Assert.Null(game.TileCloseToPoint(Camera.main.WorldToScreenPoint(new Vector3(13f, 0, 0))));
+        Player.Tap("Hint2");
+        Assert.DoesNotContain("Exception", output.ToString());
     }
 }

@@ -37,6 +37,18 @@ public abstract class GameTest
         Player.Wait(0.1f);
     }
 
+    /// <summary>Presses on one object, drags onto another, rests there a frame and lets go.</summary>
+    protected static void Slide(string from, string to)
+    {
+        Input.mousePosition = Camera.main.WorldToScreenPoint(GameObject.Find(from).transform.position);
+        Input.SetKey(KeyCode.Mouse0, true);
+        Engine.Frame();
+        Input.mousePosition = Camera.main.WorldToScreenPoint(GameObject.Find(to).transform.position);
+        Player.Wait(0.04f);
+        Input.SetKey(KeyCode.Mouse0, false);
+        Engine.Frame();
+    }
+
     protected static bool Active(string name) => GameObject.Find(name) != null;
 
     protected static string Text(string name) => GameObject.Find(name).GetComponent<TextMesh>().text;

@@ -89,6 +89,7 @@ public class MenuTests : GameTest
     [Fact]
     public void BackReturnsToTheMenuAndComingSoonOpensAndCloses()
     {
+        PlayerPrefs.SetInt("currentLevel", 3);
         StartToMenu();
         Player.Tap("Play");
         Player.Tap("MyCollection");
@@ -98,6 +99,7 @@ public class MenuTests : GameTest
         Player.Tap("Back");
         Assert.True(Active("Play"));
         Assert.False(Active("Levels"));
+        Assert.Equal(3, PlayerPrefs.GetInt("currentLevel"));
     }
 
     void OpenShop(int points)
@@ -131,6 +133,8 @@ public class MenuTests : GameTest
         Player.Tap("confirm-no");
         Assert.False(Active("InsufficientBalance"));
         Assert.Equal(10, PlayerPrefs.GetInt("points"));
+        Slide("SocialMedia", "GetHint1");
+        Assert.False(Active("InsufficientBalance"));
     }
 
     [Fact]
