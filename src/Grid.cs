@@ -125,7 +125,7 @@ public class Grid : MonoBehaviour
 		workDone = false;
 
 		// Tiles must exist before BuildGrid or any level setup writes letters into gridTiles.
-		BuildSuffledIndexes();
+		BuildShuffledIndexes();
 	}
 
 	void FixedUpdate()
@@ -502,7 +502,7 @@ public class Grid : MonoBehaviour
 	/// Builds one tile per cell. gridTiles is indexed [column][row], and gridIndexes lists every
 	/// cell once before the shuffle, so BuildGrid visits the cells in random order.
 	/// </summary>
-	void BuildSuffledIndexes()
+	void BuildShuffledIndexes()
 	{
 			tiles = new List<Tile> ();
 			gridTiles = new List<List<Tile>> ();
