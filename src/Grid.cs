@@ -36,10 +36,10 @@ public class Grid : MonoBehaviour
 	public bool isLevelFinished;
 
 	List<Cell> gridIndexes;
-	private static int j;
+	private static int hintsSpent;
 	[HideInInspector]
-	public int l;
-	private static int k;
+	public int hintsLeft;
+	private static int letterIndex;
 	int iterator = 0;
 	public bool workDone;
 
@@ -65,7 +65,7 @@ public class Grid : MonoBehaviour
 		{
 			PlayerPrefs.SetInt ("HintsLeft", 20);
 		}
-		l = PlayerPrefs.GetInt ("HintsLeft");
+		hintsLeft = PlayerPrefs.GetInt ("HintsLeft");
 		text1.SetActive (false);
 		text2.SetActive (false);
 		text3.SetActive (false);
@@ -91,28 +91,28 @@ public class Grid : MonoBehaviour
 		{
 			visibleHint [i] = string.Empty;
 		}
-		HintsManager.Instance.HintsTotalText.text = l.ToString ().ToUpper ();
+		HintsManager.Instance.HintsTotalText.text = hintsLeft.ToString ().ToUpper ();
 	}
 
 	void Update()
 	{
 		// This keeps the hint stock from staying below zero in memory or in the saved key.
-		if(l <= 0)
+		if(hintsLeft <= 0)
 		{
 			PlayerPrefs.SetInt ("HintsLeft", 0);
-			l = PlayerPrefs.GetInt ("HintsLeft");
+			hintsLeft = PlayerPrefs.GetInt ("HintsLeft");
 		}
 	}
 		
 	/// <summary>
-	/// Awake sets instance so other components can reach this grid in their Start. j and k are
-	/// static and outlive a scene reload, so they are reset here.
+	/// Awake sets instance so other components can reach this grid in their Start. hintsSpent and
+	/// letterIndex are static and outlive a scene reload, so they are reset here.
 	/// </summary>
 	void Awake()
 	{
 		instance = this;
-		j = 0;
-		k = 0;
+		hintsSpent = 0;
+		letterIndex = 0;
 		pokemonOne.text = string.Empty;
 		pokemonTwo.text = string.Empty;
 		pokemonThree.text = string.Empty;
@@ -261,7 +261,7 @@ public class Grid : MonoBehaviour
 	/// </summary>
 	public void UpdateHints()
 	{
-		if(l > 0)
+		if(hintsLeft > 0)
 		{
 			// Word 0 gets a reveal only while its discovered entry lacks the word. Otherwise the
 			// turn passes to word 1 so a finished word does not use up a hint.
@@ -311,13 +311,13 @@ public class Grid : MonoBehaviour
 		// above zero and is saved at once, so the count survives a restart.
 		if(workDone)
 		{
-			j = j + 1;
-			l = l - 1;
-			if(l <= 0)
+			hintsSpent = hintsSpent + 1;
+			hintsLeft = hintsLeft - 1;
+			if(hintsLeft <= 0)
 			{
-				l = 0;
+				hintsLeft = 0;
 			}
-			PlayerPrefs.SetInt ("HintsLeft", l);
+			PlayerPrefs.SetInt ("HintsLeft", hintsLeft);
 			workDone = false;
 			HintsManager.Instance.HintsTotalText.text = PlayerPrefs.GetInt ("HintsLeft").ToString ().ToUpper ();
 		}
@@ -332,11 +332,11 @@ public class Grid : MonoBehaviour
 	{
 		if (!discovered [0].ToString ().ToUpper ().Equals(pokemons [0].ToString ().ToUpper ())) {
 			if (visibleHint [0].Length == 0) {
-				k = 0;
-				while (k < (pokemons [0].Length) / 2) {
-					visibleHint [0] = visibleHint [0] + (pokemons [0] [k].ToString ().ToUpper ());
+				letterIndex = 0;
+				while (letterIndex < (pokemons [0].Length) / 2) {
+					visibleHint [0] = visibleHint [0] + (pokemons [0] [letterIndex].ToString ().ToUpper ());
 					HintsManager.Instance.Hints0Text.text = (visibleHint [0].ToString ().ToUpper ());
-					k++;
+					letterIndex++;
 				}
 
 			} else {
@@ -361,11 +361,11 @@ public class Grid : MonoBehaviour
 	{
 		if (!discovered [1].ToString ().ToUpper ().Equals(pokemons [1].ToString ().ToUpper ())) {
 			if (visibleHint [1].Length == 0) {
-				k = 0;
-				while (k < (pokemons [1].Length) / 2) {
-					visibleHint [1] = visibleHint [1] + (pokemons [1] [k].ToString ().ToUpper ());
+				letterIndex = 0;
+				while (letterIndex < (pokemons [1].Length) / 2) {
+					visibleHint [1] = visibleHint [1] + (pokemons [1] [letterIndex].ToString ().ToUpper ());
 					HintsManager.Instance.Hints1Text.text = (visibleHint [1].ToString ().ToUpper ());
-					k++;
+					letterIndex++;
 				}
 
 			} else {
@@ -387,11 +387,11 @@ public class Grid : MonoBehaviour
 	{
 		if (!discovered [2].ToString ().ToUpper ().Equals(pokemons [2].ToString ().ToUpper ())) {
 			if (visibleHint [2].Length == 0) {
-				k = 0;
-				while (k < (pokemons [2].Length) / 2) {
-					visibleHint [2] = visibleHint [2] + (pokemons [2] [k].ToString ().ToUpper ());
+				letterIndex = 0;
+				while (letterIndex < (pokemons [2].Length) / 2) {
+					visibleHint [2] = visibleHint [2] + (pokemons [2] [letterIndex].ToString ().ToUpper ());
 					HintsManager.Instance.Hints2Text.text = (visibleHint [2].ToString ().ToUpper ());
-					k++;
+					letterIndex++;
 				} 
 
 			} else {

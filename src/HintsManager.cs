@@ -119,9 +119,9 @@ public class HintsManager : MonoBehaviour
 			// disconnects its action.
 			switch (hit.collider.name) {
 			case ("Hint1"):
-				// The hint button only animates when Grid.Instance.l is not zero, but the hint is
-				// still counted and passed to the grid either way.
-				if (Grid.Instance.l != 0) {
+				// The hint button only animates when Grid.Instance.hintsLeft is not zero, but the hint
+				// is still counted and passed to the grid either way.
+				if (Grid.Instance.hintsLeft != 0) {
 					//animation
 					LeanTween.scale (GameObject.Find ("Hint1"), new Vector3 (8f, 7f, 1f), 0.025f).setEase (LeanTweenType.easeOutBounce);
 				}
@@ -248,8 +248,8 @@ public class HintsManager : MonoBehaviour
 		{	
 			switch (hit.collider.name) {
 			case ("Hint1"):
-				// Hint sound and press animation only play when Grid.Instance.l is not zero.
-				if (Grid.Instance.l != 0) {
+				// Hint sound and press animation only play when Grid.Instance.hintsLeft is not zero.
+				if (Grid.Instance.hintsLeft != 0) {
 					//sound effect
 					SoundManager.Instance.hintSound.Play ();
 					
