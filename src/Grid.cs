@@ -550,14 +550,14 @@ public class Grid : MonoBehaviour
 				wordSourceIndex = 0;
 			}
 		}
-		this.getLevelNumber ();
+		this.LoadPokeLevel ();
 	}
 
 	/// <summary>
 	/// Only saved levels 1 to 25 pick a word set. Any other value, including 0 when no level has
 	/// been saved, leaves pokemons unset.
 	/// </summary>
-	void getLevelNumber()
+	void LoadPokeLevel()
 	{
 		int level = PlayerPrefs.GetInt("currentLevel");
 		if(level >= 1 && level <= 25)
