@@ -91,7 +91,7 @@ public class Grid : MonoBehaviour
 		{
 			visibleHint [i] = string.Empty;
 		}
-		HintsManager.Instance.HintsTotalText.text = hintsLeft.ToString ().ToUpper ();
+		HintsManager.Instance.HintsTotalText.text = hintsLeft.ToString ();
 	}
 
 	void Update()
@@ -237,14 +237,14 @@ public class Grid : MonoBehaviour
 		}
 		// Once the label text equals one of the words, that word's hint text shows it in full,
 		// whether it was found or fully revealed by hints.
-		if (label_main.text.Equals (pokemons [0].ToString ().ToUpper ())) {
-			HintsManager.Instance.Hints0Text.text = pokemons [0].ToString ().ToUpper ();
+		if (label_main.text.Equals (pokemons [0].ToUpper ())) {
+			HintsManager.Instance.Hints0Text.text = pokemons [0].ToUpper ();
 		}
-		if (label_main.text.Equals (pokemons [1].ToString ().ToUpper ())) {
-			HintsManager.Instance.Hints1Text.text = pokemons [1].ToString ().ToUpper ();
+		if (label_main.text.Equals (pokemons [1].ToUpper ())) {
+			HintsManager.Instance.Hints1Text.text = pokemons [1].ToUpper ();
 		}
-		if (label_main.text.Equals (pokemons [2].ToString ().ToUpper ())) {
-			HintsManager.Instance.Hints2Text.text = pokemons [2].ToString ().ToUpper ();
+		if (label_main.text.Equals (pokemons [2].ToUpper ())) {
+			HintsManager.Instance.Hints2Text.text = pokemons [2].ToUpper ();
 		}
 
 	}
@@ -265,11 +265,11 @@ public class Grid : MonoBehaviour
 		{
 			// Word 0 gets a reveal only while its discovered entry lacks the word. Otherwise the
 			// turn passes to word 1 so a finished word does not use up a hint.
-			if (iterator == 0 && !workDone && !discovered [0].Contains (pokemons [0].ToString ().ToUpper ())) {
+			if (iterator == 0 && !workDone && !discovered [0].Contains (pokemons [0].ToUpper ())) {
 				processOne ();
 			} else if (!workDone && iterator == 0) {
 				iterator = 1;
-			} else if (discovered [0] == pokemons [0].ToString ().ToUpper ()) {
+			} else if (discovered [0] == pokemons [0].ToUpper ()) {
 				if (iterator == 2) {
 					iterator = 2;
 				} else {
@@ -279,11 +279,11 @@ public class Grid : MonoBehaviour
 
 			// This block follows the same rule for word 1, passing the turn to word 2 when word 1
 			// is already discovered.
-			if (iterator == 1 && !workDone && !discovered [1].Contains (pokemons [1].ToString ().ToUpper ())) {
+			if (iterator == 1 && !workDone && !discovered [1].Contains (pokemons [1].ToUpper ())) {
 				processTwo ();
 			} else if (!workDone && iterator == 1) {
 				iterator = 2;
-			} else if (discovered [1] == pokemons [1].ToString ().ToUpper ()) {
+			} else if (discovered [1] == pokemons [1].ToUpper ()) {
 				if (iterator == 0) {
 					iterator = 0;
 				} else {
@@ -292,12 +292,12 @@ public class Grid : MonoBehaviour
 			}
 
 			// This block follows the same rule for word 2, passing the turn back to word 0.
-			if (iterator == 2 && !workDone && !discovered [2].Contains (pokemons [2].ToString ().ToUpper ())) {
+			if (iterator == 2 && !workDone && !discovered [2].Contains (pokemons [2].ToUpper ())) {
 				processThree ();
 
 			} else if (!workDone && iterator == 2) {
 				iterator = 0;
-			} else if (discovered [2] == pokemons [2].ToString ().ToUpper ()) {
+			} else if (discovered [2] == pokemons [2].ToUpper ()) {
 				if (iterator == 1) {
 					iterator = 1;
 				} else {
@@ -319,7 +319,7 @@ public class Grid : MonoBehaviour
 			}
 			PlayerPrefs.SetInt ("HintsLeft", hintsLeft);
 			workDone = false;
-			HintsManager.Instance.HintsTotalText.text = PlayerPrefs.GetInt ("HintsLeft").ToString ().ToUpper ();
+			HintsManager.Instance.HintsTotalText.text = PlayerPrefs.GetInt ("HintsLeft").ToString ();
 		}
 	}
 
@@ -330,12 +330,12 @@ public class Grid : MonoBehaviour
 	/// </summary>
 	void processOne()
 	{
-		if (!discovered [0].ToString ().ToUpper ().Equals(pokemons [0].ToString ().ToUpper ())) {
+		if (!discovered [0].ToUpper ().Equals(pokemons [0].ToUpper ())) {
 			if (visibleHint [0].Length == 0) {
 				letterIndex = 0;
 				while (letterIndex < (pokemons [0].Length) / 2) {
 					visibleHint [0] = visibleHint [0] + (pokemons [0] [letterIndex].ToString ().ToUpper ());
-					HintsManager.Instance.Hints0Text.text = (visibleHint [0].ToString ().ToUpper ());
+					HintsManager.Instance.Hints0Text.text = (visibleHint [0].ToUpper ());
 					letterIndex++;
 				}
 
@@ -345,7 +345,7 @@ public class Grid : MonoBehaviour
 				visibleHint [0] = visibleHint [0] + (pokemons [0] [visibleHint [0].Length].ToString ().ToUpper ());
 				HintsManager.Instance.Hints0Text.text = visibleHint [0];
 				if (visibleHint [0].Length == pokemons [0].Length) {
-					discovered [0] = (pokemons [0].ToString ().ToUpper ());
+					discovered [0] = (pokemons [0].ToUpper ());
 				}
 			}
 			// The next turn goes to word 1 so successive hints spread across the words.
@@ -359,12 +359,12 @@ public class Grid : MonoBehaviour
 	/// </summary>
 	void processTwo()
 	{
-		if (!discovered [1].ToString ().ToUpper ().Equals(pokemons [1].ToString ().ToUpper ())) {
+		if (!discovered [1].ToUpper ().Equals(pokemons [1].ToUpper ())) {
 			if (visibleHint [1].Length == 0) {
 				letterIndex = 0;
 				while (letterIndex < (pokemons [1].Length) / 2) {
 					visibleHint [1] = visibleHint [1] + (pokemons [1] [letterIndex].ToString ().ToUpper ());
-					HintsManager.Instance.Hints1Text.text = (visibleHint [1].ToString ().ToUpper ());
+					HintsManager.Instance.Hints1Text.text = (visibleHint [1].ToUpper ());
 					letterIndex++;
 				}
 
@@ -372,7 +372,7 @@ public class Grid : MonoBehaviour
 				visibleHint [1] = visibleHint [1] + (pokemons [1] [visibleHint [1].Length].ToString ().ToUpper ());
 				HintsManager.Instance.Hints1Text.text = visibleHint [1];
 				if (visibleHint [1].Length == pokemons [1].Length) {
-					discovered [1] = (pokemons [1].ToString ().ToUpper ());
+					discovered [1] = (pokemons [1].ToUpper ());
 				}
 			}
 			iterator = 2;
@@ -385,12 +385,12 @@ public class Grid : MonoBehaviour
 	/// </summary>
 	void processThree()
 	{
-		if (!discovered [2].ToString ().ToUpper ().Equals(pokemons [2].ToString ().ToUpper ())) {
+		if (!discovered [2].ToUpper ().Equals(pokemons [2].ToUpper ())) {
 			if (visibleHint [2].Length == 0) {
 				letterIndex = 0;
 				while (letterIndex < (pokemons [2].Length) / 2) {
 					visibleHint [2] = visibleHint [2] + (pokemons [2] [letterIndex].ToString ().ToUpper ());
-					HintsManager.Instance.Hints2Text.text = (visibleHint [2].ToString ().ToUpper ());
+					HintsManager.Instance.Hints2Text.text = (visibleHint [2].ToUpper ());
 					letterIndex++;
 				} 
 
@@ -398,7 +398,7 @@ public class Grid : MonoBehaviour
 				visibleHint [2] = visibleHint [2] + (pokemons [2] [visibleHint [2].Length].ToString ().ToUpper ());
 				HintsManager.Instance.Hints2Text.text = visibleHint [2];
 				if (visibleHint [2].Length == pokemons [2].Length) {
-					discovered [2] = (pokemons [2].ToString ().ToUpper ());
+					discovered [2] = (pokemons [2].ToUpper ());
 				}
 			}
 			iterator = 0;
@@ -412,27 +412,27 @@ public class Grid : MonoBehaviour
 	/// </summary>
 	void CheckDiscovery()
 	{
-		if(label_main.text.ToString ().ToUpper ().Equals (pokemons[0].ToString ().ToUpper ()))
+		if(label_main.text.ToUpper ().Equals (pokemons[0].ToUpper ()))
 		{
-			discovered [0] = (pokemons [0].ToString ().ToUpper ());
+			discovered [0] = (pokemons [0].ToUpper ());
 			if (iterator == 2) {
 				iterator = 2;
 			} else {
 				iterator = 1;
 			}
 		}
-		if(label_main.text.ToString ().ToUpper ().Equals (pokemons[1].ToString ().ToUpper ()))
+		if(label_main.text.ToUpper ().Equals (pokemons[1].ToUpper ()))
 		{
-			discovered [1] = (pokemons [1].ToString ().ToUpper ());
+			discovered [1] = (pokemons [1].ToUpper ());
 			if (iterator == 0) {
 				iterator = 0;
 			} else {
 				iterator = 2;
 			}
 		}
-		if(label_main.text.ToString ().ToUpper ().Equals (pokemons[2].ToString ().ToUpper ()))
+		if(label_main.text.ToUpper ().Equals (pokemons[2].ToUpper ()))
 		{
-			discovered [2] = (pokemons [2].ToString ().ToUpper ());
+			discovered [2] = (pokemons [2].ToUpper ());
 			if (iterator == 1) {
 				iterator = 1;
 			} else {

@@ -63,8 +63,8 @@ public class HintsManager : MonoBehaviour
 		hintCount = 0;
 		hintsUsed = 0;
 		
-		LevelNumber.text = "LEVEL " + LevelSelection.Instance.levelNumber.ToString ().ToUpper ();
-		LvlNoGameOver.text = LevelSelection.Instance.levelNumber.ToString ().ToUpper ();
+		LevelNumber.text = "LEVEL " + LevelSelection.Instance.levelNumber.ToString ();
+		LvlNoGameOver.text = LevelSelection.Instance.levelNumber.ToString ();
 	}
 	
 	void Update () 
