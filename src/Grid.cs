@@ -470,9 +470,9 @@ public class Grid : MonoBehaviour
 
 					//Adust position
 					Vector3 pos = tileColumn[row].transform.position;
-					// Empty tiles are stacked above row 0's tile, 2.4 units apart. With 2 empty
-					// tiles, the first one met is placed 4.8 above and the second 2.4 above.
-					pos.y = (tileColumn [0].transform.position.y) + ((newOffset - newRow) * 2.4f);
+					// Empty tiles are stacked above row 0's tile, Tile.size (2.4) units apart. With
+					// 2 empty tiles, the first one met is placed 4.8 above and the second 2.4 above.
+					pos.y = (tileColumn [0].transform.position.y) + ((newOffset - newRow) * Tile.size);
 					tileColumn [row].transform.position = pos;
 
 					newRow++;
